@@ -1,0 +1,10 @@
+namespace PizzaShopDesignPatterns
+{
+    interface IPizzaFactory
+    {
+        /// <summary>
+        /// Null is accepted and means no toppings.
+        /// </summary>
+        AbstractPizza MakePizza(string[] additionals);
+    }
+}

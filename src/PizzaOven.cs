@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace PizzaShopDesignPatterns
+{
+    public class PizzaOven : IObservable
+    {
+        List<IObserver> _observers = new List<IObserver>();
+
+        private void NotifyObservers(IMenu pizza)
+        {
+            foreach (var v in _observers)
+            {
+                v.Notify(pizza);
+            }
+        }
+
+        public void AddObserver(IObserver observer)
+        {
+            _observers.Add(observer);
+        }
+        /// <summary>
+        /// Shared by all bake tasks; Random is not thread-safe, so concurrent Next calls may
+        /// interfere.
+        /// </summary>
+        Random random = new Random();
+
+        public void preparePizza(IMenu p)
+        {
+            var task = Task.Factory.StartNew(() =>
+            {
+                // Next excludes the upper bound, so the wait is 5 to 14 tenths of a second.
+                var RandomSecond = random.Next(5, 15);
+                Thread.Sleep(RandomSecond * 100); //Faster so the time is less. 
+                // Runs on a pool thread, so observers are called off the caller's thread and
+                // orders may finish out of order.
+                NotifyObservers(p);
+            });
+        }
+    }
+}
