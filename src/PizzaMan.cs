@@ -74,7 +74,7 @@ namespace PizzaShopDesignPatterns
                     price = this.NightPriceStrategy.CalculatePrice(pizza);
                     break;
             }
-            Console.WriteLine(price + " kr. Please");
+            Console.WriteLine(Math.Round(price, 2) + " kr. Please");
             Console.WriteLine();
         }
     }
