@@ -22,10 +22,9 @@ namespace PizzaShopDesignPatterns
             _observers.Add(observer);
         }
         /// <summary>
-        /// Shared by all bake tasks; Random is not thread-safe, so concurrent Next calls may
-        /// interfere.
+        /// Shared by all bake tasks; Random.Shared is thread-safe, so concurrent Next calls are safe.
         /// </summary>
-        Random random = new Random();
+        Random random = Random.Shared;
 
         public void preparePizza(IMenu p)
         {
