@@ -28,7 +28,7 @@ namespace PizzaShopDesignPatterns
 
         public void preparePizza(IMenu p)
         {
-            var task = Task.Factory.StartNew(() =>
+            Task.Factory.StartNew(() =>
             {
                 // Next excludes the upper bound, so the wait is 5 to 14 tenths of a second.
                 var RandomSecond = random.Next(5, 15);
