@@ -11,9 +11,9 @@ namespace PizzaShopDesignPatterns
 
         private void NotifyObservers(IMenu pizza)
         {
-            foreach (var v in _observers)
+            foreach (var observer in _observers)
             {
-                v.Notify(pizza);
+                observer.Notify(pizza);
             }
         }
 
@@ -26,7 +26,7 @@ namespace PizzaShopDesignPatterns
         /// </summary>
         Random random = Random.Shared;
 
-        public void preparePizza(IMenu p)
+        public void preparePizza(IMenu pizza)
         {
             Task.Factory.StartNew(() =>
             {
@@ -35,7 +35,7 @@ namespace PizzaShopDesignPatterns
                 Thread.Sleep(RandomSecond * 100); //Faster so the time is less. 
                 // Runs on a pool thread, so observers are called off the caller's thread and
                 // orders may finish out of order.
-                NotifyObservers(p);
+                NotifyObservers(pizza);
             });
         }
     }
