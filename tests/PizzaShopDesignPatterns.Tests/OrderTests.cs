@@ -53,9 +53,12 @@ namespace PizzaShopDesignPatterns.Tests
             Assert.True(night > 0);
             var day = text.Substring(0, night);
             Assert.Contains("62 kr. Please", day);
-            Assert.Contains("Your menu with: Beer" + NL + "80 kr. Please", day);
+            // Both orders may finish at once and interleave their lines, so lines are found one by one.
+            Assert.Contains("Your menu with: Beer", day);
+            Assert.Contains("80 kr. Please", day);
             Assert.Contains("74.4 kr. Please", text.Substring(night));
-            Assert.Contains("Your menu with: Beer" + NL + "96 kr. Please", text.Substring(night));
+            Assert.Contains("Your menu with: Beer", text.Substring(night));
+            Assert.Contains("96 kr. Please", text.Substring(night));
         }
 
         [Fact]
